@@ -39,7 +39,7 @@ public class OutsideCamera : MonoBehaviour
         // Scaling by deltaTime makes the orbit speed per second, independent of frame rate.
         transform.RotateAround(target.transform.position, Vector3.up, moveX * Time.deltaTime * speedMod);
 
-        // Tilting about world right, not local right, can roll the view once the camera has yawed.
-        transform.RotateAround(target.transform.position, Vector3.right, moveZ * Time.deltaTime * speedMod);
+        // Tilting about the camera's own right keeps Vertical working wherever it has yawed to.
+        transform.RotateAround(target.transform.position, transform.right, moveZ * Time.deltaTime * speedMod);
     }
 }

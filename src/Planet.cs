@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Planet : MonoBehaviour
+{
+    public int audioNmbr;
+}
