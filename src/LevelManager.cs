@@ -24,7 +24,7 @@ public class LevelManager : MonoBehaviour
         {
             // Random.Range(0, 5) is the int overload, giving 0 to 4; distance runs from zero up to
             // planetDistance * 10.
-            planetList.Add(Instantiate(planetprefabs[Mathf.RoundToInt(Random.Range(0, 5))], (new Vector3(Random.Range(-1f, 1f), 0, Random.Range(-1f, 1f)).normalized * planetDistance * 10 * Random.value), Quaternion.identity));
+            planetList.Add(Instantiate(planetprefabs[Random.Range(0, 5)], new Vector3(Random.Range(-1f, 1f), 0, Random.Range(-1f, 1f)).normalized * planetDistance * 10 * Random.value, Quaternion.identity));
         }
 
     }
