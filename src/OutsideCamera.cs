@@ -23,11 +23,7 @@ public class OutsideCamera : MonoBehaviour
         // stays centred.
         if (Input.GetAxis("Horizontal") != 0 || Input.GetAxis("Vertical") != 0)
         {
-            var CameraMoveX = Input.GetAxis("Horizontal");
-
-            var CameraMoveY = Input.GetAxis("Vertical");
-
-            Rotate(CameraMoveX, CameraMoveY);
+            Rotate(Input.GetAxis("Horizontal"), Input.GetAxis("Vertical"));
 
         }
 
