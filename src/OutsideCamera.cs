@@ -30,12 +30,12 @@ public class OutsideCamera : MonoBehaviour
         transform.LookAt(target.transform.position);
     }
 
-    void Rotate(float moveX, float moveZ)
+    void Rotate(float moveX, float moveY)
     {
         // Scaling by deltaTime makes the orbit speed per second, independent of frame rate.
         transform.RotateAround(target.transform.position, Vector3.up, moveX * Time.deltaTime * speedMod);
 
         // Tilting about the camera's own right keeps Vertical working wherever it has yawed to.
-        transform.RotateAround(target.transform.position, transform.right, moveZ * Time.deltaTime * speedMod);
+        transform.RotateAround(target.transform.position, transform.right, moveY * Time.deltaTime * speedMod);
     }
 }
