@@ -16,7 +16,7 @@ public class LevelManager : MonoBehaviour
     void Start()
     {
         // The sun always sits at the origin and is also the first entry of planetList.
-        sunList.Add(Instantiate(sun, new Vector3(0, 0, 0), Quaternion.identity));
+        sunList.Add(Instantiate(sun, Vector3.zero, Quaternion.identity));
         planetList.Add(sunList[sunList.Count - 1]);
         // The limit is re-rolled on every check, so the planet count varies rather than being
         // fixed between 9 and 25.

@@ -11,6 +11,8 @@ public static class UnityNames
 {
     extension(Vector3 v)
     {
+        public static Vector3 zero => Vector3.Zero;
+
         public static Vector3 up => Vector3.UnitY;
 
         public Vector3 normalized => Vector3.Normalize(v);
